@@ -478,7 +478,11 @@ namespace smb3mi
                     banks[bank_iterator.CurrentPosition - 1].songsList.Add(new Item("label", IOFunctions.getNodeAttribute(doc, "project/bank[" + bank_iterator.CurrentPosition + "]/song[" + songs_iterator.CurrentPosition + "]", "file")));
             }
 
-            convertListToArray();
+            // Every bank is parsed and placed, then the selected bank is current again.
+            int selectedBank = curBank;
+            for (curBank = 0; curBank < banks.Length; curBank++)
+                convertListToArray();
+            curBank = selectedBank;
             updateUI();
             // The checkbox event fires only when its value changes, so the flag may still be set
             // at this point and must be cleared.
