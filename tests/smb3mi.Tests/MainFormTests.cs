@@ -11,8 +11,7 @@ namespace smb3mi.Tests
     {
         private static int songCount(MainForm form, int bank)
         {
-            object b = get<Array>(form, "banks").GetValue(bank);
-            return ((ICollection)b.GetType().GetField("songsList").GetValue(b)).Count;
+            return get<ICollection>(get<Array>(form, "banks").GetValue(bank), "songsList").Count;
         }
 
         [Fact]

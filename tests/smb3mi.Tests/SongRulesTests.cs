@@ -47,7 +47,7 @@ namespace smb3mi.Tests
                 Assert.Equal(new[] { "21 - Map", "30 - Level", "31 - Level2" }, labels(form));
 
                 object bank = get<Array>(form, "banks").GetValue(0);
-                Song[] songs = (Song[])bank.GetType().GetField("songs").GetValue(bank);
+                Song[] songs = get<Song[]>(bank, "songs");
                 Assert.False(songs[0].level || songs[0].level2);
                 Assert.True(songs[1].level && !songs[1].level2);
                 Assert.True(songs[2].level2 && !songs[2].level);
