@@ -691,8 +691,8 @@ namespace smb3mi.Classes
                         else
                         {
                             part[5] = (byte)(songs[i].parts[j].square2.Length + partLength);
-                            partLength += (byte)songs[i].parts[j].square2.Length;
                         }
+                        partLength += (byte)songs[i].parts[j].square2.Length;
 
                         if (songs[i].parts[j].dmc.Length == 0)
                             part[6] = 0x00;
