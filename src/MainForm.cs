@@ -352,7 +352,8 @@ namespace smb3mi
                 return returnString;
             }
 
-            FileStream file = new FileStream(ROMfile, FileMode.Open, FileAccess.ReadWrite);
+            // Disposed when the method ends, also when a write below throws.
+            using FileStream file = new FileStream(ROMfile, FileMode.Open, FileAccess.ReadWrite);
 
             if (!IOFunctions.checkNESformat(file))
             {

@@ -618,6 +618,8 @@ namespace smb3mi.Classes
                 sequencePointerOffset = sequenceLevelPointerOffset;
             else if (location == "map")
                 sequencePointerOffset = sequenceMapPointerOffset;
+            // The start, end and loop bytes count from there too, so they point at these bytes.
+            totalSequenceLenth = sequencePointerOffset;
 
             
 
@@ -733,7 +735,7 @@ namespace smb3mi.Classes
                     // Write Sequence blocks to ROM
                     ROM.Position = songStart + adr.startAddress + i;
                     // The start, end and loop tables hold one byte per song index. They count in
-                    // sequence entries across all songs in this call.
+                    // sequence entries from the start of the area, earlier calls included.
                     ROM.WriteByte((byte)totalSequenceLenth);
 
                     ROM.Position = songStart + adr.endAddress + i;
@@ -747,16 +749,16 @@ namespace smb3mi.Classes
                         ROM.WriteByte((byte)(songs[i].sequence.Length - (songs[i].sequence.Length - songs[i].sequence_loop) + totalSequenceLenth));
 
                     // Write Sequence to ROM                                 
-                    ROM.Position = songStart + adr.partsAddress + i + sequencePointerOffset;
+                    ROM.Position = songStart + adr.partsAddress + sequencePointerOffset;
                     Console.WriteLine("Writing Song " + (i + 1) + " sequence at " + ROM.Position.ToString("X"));
                     ROM.Write(songs[i].sequence, 0, songs[i].sequence.Length);
 
                     // Update variable for sequences
-                    sequencePointerOffset += songs[i].sequence.Length - 1;
+                    sequencePointerOffset += songs[i].sequence.Length;
                     if (location == "level" || location == "level2")
-                        sequenceLevelPointerOffset += songs[i].sequence.Length - 1;
+                        sequenceLevelPointerOffset += songs[i].sequence.Length;
                     if (location == "map")
-                        sequenceMapPointerOffset += songs[i].sequence.Length - 1;
+                        sequenceMapPointerOffset += songs[i].sequence.Length;
 
                     totalSequenceLenth += songs[i].sequence.Length;
 

@@ -37,6 +37,30 @@ namespace smb3mi.Tests
         }
 
         [Fact]
+        public void injectSongsToROM_writesEachSequenceWhereItsStartPoints()
+        {
+            Song a = IOFunctions.parseSongXML(song("a", "A", "1,1", null, part("10", null, "1-c4", "1-e4", "", "", "")), 0);
+            Song b = IOFunctions.parseSongXML(simpleSong("b", "B"), 0);
+            Song c = IOFunctions.parseSongXML(simpleSong("c", "C"), 0);
+            String rom = expandedRom("test.nes");
+            int start = 0x20 * 0x2000 + 0x10;
+
+            using (FileStream file = new FileStream(rom, FileMode.Open, FileAccess.ReadWrite))
+            {
+                IOFunctions.duplicateMusicBanks(file, 0x20);
+                IOFunctions.sequenceMapPointerOffset = 0;
+                // A null entry keeps its slot; a second call goes on after the first one's bytes.
+                IOFunctions.injectSongsToROM(file, new Song[] { a, null, b }, 0x20, "map");
+                IOFunctions.injectSongsToROM(file, new Song[] { null, null, null, c }, 0x20, "map");
+            }
+
+            byte[] data = File.ReadAllBytes(rom);
+            Assert.Equal(new byte[] { 0x00, 0x00, 0x00, 0x00, 0xFF }, slice(data, start + 1856, 5));
+            Assert.Equal(new byte[] { 0x00, 0xFF, 0x02, 0x03, 0xFF }, slice(data, start + 2157, 5));
+            Assert.Equal(new byte[] { 0x01, 0xFF, 0x02, 0x03, 0xFF }, slice(data, start + 2172, 5));
+        }
+
+        [Fact]
         public void injectToROM_refusesAFileThatIsNotINES()
         {
             String rom = Path.Combine(dir, "notarom.nes");
