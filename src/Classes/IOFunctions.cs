@@ -251,14 +251,14 @@ namespace smb3mi.Classes
 
             // Calculate track data length
             int trackParsedLength = 0;
-            byte lastByteNote = 0;
+            byte lastLengthByte = 0;
             // The first pass only counts bytes so the output array can be sized exactly. It must
             // emit a length byte under the same rule as the second pass.
             for (int i = 0; i < noteValue.Length; i++)
             {
-                if (convertLengthToByte(noteLength[i]) != lastByteNote)
+                if (convertLengthToByte(noteLength[i]) != lastLengthByte)
                 {
-                    lastByteNote = convertLengthToByte(noteLength[i]);
+                    lastLengthByte = convertLengthToByte(noteLength[i]);
                     trackParsedLength++;
                 }
                 trackParsedLength++;
@@ -268,7 +268,7 @@ namespace smb3mi.Classes
             // The extra byte holds the 0 terminator.
             byte[] parsedData = new byte[trackParsedLength + 1];
             parsedData[trackParsedLength] = 0;
-            lastByteNote = 0;
+            lastLengthByte = 0;
 
             // Parse string data to MML
             trackParsedLength = 0;
@@ -278,9 +278,9 @@ namespace smb3mi.Classes
                 // below overwrites the same slot. For example, "2-c4,d4,1-e4" gives a length byte,
                 // c4, d4, a length byte, e4 and then 0, six bytes in all.
                 parsedData[trackParsedLength] = convertLengthToByte(noteLength[i], instrument);
-                if (parsedData[trackParsedLength] != lastByteNote)
+                if (parsedData[trackParsedLength] != lastLengthByte)
                 {
-                    lastByteNote = parsedData[trackParsedLength];
+                    lastLengthByte = parsedData[trackParsedLength];
                     trackParsedLength++;
                 }
                 parsedData[trackParsedLength] = convertNoteToByte(noteValue[i]);
@@ -324,12 +324,12 @@ namespace smb3mi.Classes
 
             // Calculate track data length
             int trackParsedLength = 0;
-            byte lastByteNote = 0;
+            byte lastLengthByte = 0;
             for (int i = 0; i < noteValue.Length; i++)
             {
-                if (convertLengthToByte(noteLength[i]) != lastByteNote)
+                if (convertLengthToByte(noteLength[i]) != lastLengthByte)
                 {
-                    lastByteNote = convertLengthToByte(noteLength[i]);
+                    lastLengthByte = convertLengthToByte(noteLength[i]);
                     trackParsedLength++;
                 }
                 trackParsedLength++;
@@ -338,16 +338,16 @@ namespace smb3mi.Classes
 
             byte[] parsedData = new byte[trackParsedLength + 1];
             parsedData[trackParsedLength] = 0;
-            lastByteNote = 0;
+            lastLengthByte = 0;
 
             // Parse string data to MML
             trackParsedLength = 0;
             for (int i = 0; i < noteValue.Length; i++)
             {
                 parsedData[trackParsedLength] = convertLengthToByte(noteLength[i]);
-                if (parsedData[trackParsedLength] != lastByteNote)
+                if (parsedData[trackParsedLength] != lastLengthByte)
                 {
-                    lastByteNote = parsedData[trackParsedLength];
+                    lastLengthByte = parsedData[trackParsedLength];
                     trackParsedLength++;
                 }
                 parsedData[trackParsedLength] = convertRythmToByte(noteValue[i]);
@@ -574,7 +574,6 @@ namespace smb3mi.Classes
         /// </summary>
         public static void injectSongsToROM(FileStream ROM, Song[] songs, byte bank, String location)
         {
-            String temp = "";
             Addresses adr = new Addresses();
             if (location == "map")
             {
@@ -762,8 +761,7 @@ namespace smb3mi.Classes
 
                     totalSequenceLenth += songs[i].sequence.Length;
 
-                    temp = "Song " + (i + 1) + " successfully injected!";  
-                    Console.WriteLine(temp);                 
+                    Console.WriteLine("Song " + (i + 1) + " successfully injected!");
                 }
             }
         }
