@@ -373,14 +373,14 @@ namespace smb3mi
 
             // Banks with no songs are skipped here, but all seven table entries are still written
             // below.
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < banks.Length; i++)
             {
                 if (banks[i].songsList.Count != 0)
                 {
-                    List<Song> SongList1 = new List<Song>();	// Map songs
-                    List<Song> SongList2 = new List<Song>();	// Level songs
-                    Song[] Songs1 = { };
-                    Song[] Songs2 = { };
+                    List<Song> mapSongList = new List<Song>();
+                    List<Song> levelSongList = new List<Song>();
+                    Song[] mapSongs = { };
+                    Song[] levelSongs = { };
 
                     // Relies on the level flags set during the last space check for this bank.
                     // Level and level2 songs both go to the level list.
@@ -389,14 +389,14 @@ namespace smb3mi
                         if (s != null)
                         {
                             if (s.level || s.level2)
-                                SongList2.Add(s);
+                                levelSongList.Add(s);
                             else
-                                SongList1.Add(s);
+                                mapSongList.Add(s);
                         }
                     }
 
-                    Songs1 = SongList1.ToArray();
-                    Songs2 = SongList2.ToArray();
+                    mapSongs = mapSongList.ToArray();
+                    levelSongs = levelSongList.ToArray();
 
                     IOFunctions.duplicateMusicBanks(file, banks[i].table);
                     // These offsets live on IOFunctions and are shared across banks, so they
@@ -404,11 +404,11 @@ namespace smb3mi
                     IOFunctions.sequenceLevelPointerOffset = 0;
                     IOFunctions.sequenceMapPointerOffset = 0;
 
-                    if (Songs1.Length > 0)
-                        IOFunctions.injectSongsToROM(file, Songs1, banks[i].table, "map");
+                    if (mapSongs.Length > 0)
+                        IOFunctions.injectSongsToROM(file, mapSongs, banks[i].table, "map");
 
-                    if (Songs2.Length > 0)
-                        IOFunctions.injectSongsToROM(file, Songs2, banks[i].table, "level");
+                    if (levelSongs.Length > 0)
+                        IOFunctions.injectSongsToROM(file, levelSongs, banks[i].table, "level");
                 }
             }
 
@@ -419,7 +419,7 @@ namespace smb3mi
             if (reubenROM)
                 offset = 128;
 
-            byte[] banksAddress1 = new byte[] {
+            byte[] banksTable = new byte[] {
                 (byte)(banks[0].table + offset),
                 (byte)(banks[1].table + offset),
                 (byte)(banks[2].table + offset),
@@ -429,7 +429,7 @@ namespace smb3mi
                 (byte)(banks[6].table + offset)
             };
 
-            IOFunctions.writeBanksTableAddress(file, banksAddress1, bankTableAddress);
+            IOFunctions.writeBanksTableAddress(file, banksTable, bankTableAddress);
 
             file.Dispose();
             file.Close();
@@ -454,14 +454,14 @@ namespace smb3mi
                 doc = new XPathDocument(reader);
 
             String bankTables = IOFunctions.getNodeAttribute(doc, "/project", "ROMBanks");
-            String[] temp;
+            String[] bankNumbers;
 
             // Each comma-separated hex entry sets one bank in order. Fewer than seven entries
             // leave the remaining banks unchanged.
-            temp = bankTables.Split(',');
+            bankNumbers = bankTables.Split(',');
 
-            for (int i = 0; i < temp.Length; i++)
-                banks[i].table = byte.Parse(temp[i], System.Globalization.NumberStyles.HexNumber);
+            for (int i = 0; i < bankNumbers.Length; i++)
+                banks[i].table = byte.Parse(bankNumbers[i], System.Globalization.NumberStyles.HexNumber);
 
             bankTableAddress = Int32.Parse(IOFunctions.getNodeAttribute(doc, "/project", "BankTable"), System.Globalization.NumberStyles.HexNumber);
             reubenROM = Boolean.Parse(IOFunctions.getNodeAttribute(doc, "/project", "reuben"));
