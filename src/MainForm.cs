@@ -167,7 +167,7 @@ namespace smb3mi
             }
         }
 
-        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form form = new AboutBox();
             form.StartPosition = FormStartPosition.CenterParent;
