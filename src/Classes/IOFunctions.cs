@@ -609,7 +609,6 @@ namespace smb3mi.Classes
             // after another in the bank.
             int currentBlockLength = 0;
             int currentHeaderLength = 0;
-            int totalSequenceLenth = 0;
             // This starts from the static pointer offset, so songs from earlier calls keep their
             // sequence bytes.
             int sequencePointerOffset = 0;
@@ -617,8 +616,6 @@ namespace smb3mi.Classes
                 sequencePointerOffset = sequenceLevelPointerOffset;
             else if (location == "map")
                 sequencePointerOffset = sequenceMapPointerOffset;
-            // The start, end and loop bytes count from there too, so they point at these bytes.
-            totalSequenceLenth = sequencePointerOffset;
 
             
 
@@ -734,18 +731,19 @@ namespace smb3mi.Classes
                     // Write Sequence blocks to ROM
                     ROM.Position = songStart + adr.startAddress + i;
                     // The start, end and loop tables hold one byte per song index. They count in
-                    // sequence entries from the start of the area, earlier calls included.
-                    ROM.WriteByte((byte)totalSequenceLenth);
+                    // sequence entries from the start of the area, earlier calls included, so the
+                    // start byte is the offset the sequence is written at below.
+                    ROM.WriteByte((byte)sequencePointerOffset);
 
                     ROM.Position = songStart + adr.endAddress + i;
                     // For example, a 4-entry sequence with 5 entries before it gives an end of 8.
-                    ROM.WriteByte((byte)((songs[i].sequence.Length - 1) + totalSequenceLenth));
+                    ROM.WriteByte((byte)((songs[i].sequence.Length - 1) + sequencePointerOffset));
 
                     ROM.Position = songStart + adr.loopAddress + i;
                     if (songs[i].sequence_loop == 0)
                         ROM.WriteByte(0x00);
                     else
-                        ROM.WriteByte((byte)(songs[i].sequence.Length - (songs[i].sequence.Length - songs[i].sequence_loop) + totalSequenceLenth));
+                        ROM.WriteByte((byte)(songs[i].sequence.Length - (songs[i].sequence.Length - songs[i].sequence_loop) + sequencePointerOffset));
 
                     // Write Sequence to ROM                                 
                     ROM.Position = songStart + adr.partsAddress + sequencePointerOffset;
@@ -758,8 +756,6 @@ namespace smb3mi.Classes
                         sequenceLevelPointerOffset += songs[i].sequence.Length;
                     if (location == "map")
                         sequenceMapPointerOffset += songs[i].sequence.Length;
-
-                    totalSequenceLenth += songs[i].sequence.Length;
 
                     Console.WriteLine("Song " + (i + 1) + " successfully injected!");
                 }
