@@ -352,12 +352,11 @@ namespace smb3mi
                 return returnString;
             }
 
-            // Disposed when the method ends, also when a write below throws.
+            // Closed when the method returns, also when a write below throws.
             using FileStream file = new FileStream(ROMfile, FileMode.Open, FileAccess.ReadWrite);
 
             if (!IOFunctions.checkNESformat(file))
             {
-                file.Close();
                 returnString = "Specified file is not a valid iNES ROM";
                 return returnString;
             }
@@ -430,9 +429,6 @@ namespace smb3mi
             };
 
             IOFunctions.writeBanksTableAddress(file, banksTable, bankTableAddress);
-
-            file.Dispose();
-            file.Close();
 
             return returnString;
         }
